@@ -6,9 +6,9 @@ namespace EnterPrise.Library.Extender.FileConfigBlock
     {
         public override IConfigurationSource CreateSource()
         {
-            // Plain concatenation, no separator added: the configured path must be relative and
-            // not start with a slash, since BaseDirectory already ends with one.
-            var filePath = System.AppDomain.CurrentDomain.BaseDirectory + base.FilePath;
+            // The configured path must be relative: it is joined to the application folder, which
+            // need not end with a separator (a test host's domain may give none).
+            var filePath = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, base.FilePath);
             return new FileConfigurationSource(filePath);
         }
     }

@@ -45,5 +45,29 @@ namespace SyleNia.Lib.Admin.LibAdminBL
         }
 
         #endregion
+
+        #region IBusinessRead<CompanyAdminBO> Members
+
+        public EntityCollection<CompanyAdminBO> ReadAll()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Tuple<EntityCollection<CompanyAdminBO>, int> ReadAll(int intStartIndex, int intRecCount, string strSortOrder = null)
+        {
+            throw new NotImplementedException();
+        }
+
+        public EntityCollection<CompanyAdminBO> ReadByQuery(FilterParamCollection objFilterParams)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Tuple<EntityCollection<CompanyAdminBO>, int> ReadByQuery(FilterParamCollection objFilterParams, int intStartIndex, int intRecCount, string strSortOrder = null)
+        {
+            throw new NotImplementedException();
+        }
+
+        #endregion
     }
 }

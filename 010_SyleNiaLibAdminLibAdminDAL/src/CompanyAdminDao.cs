@@ -34,6 +34,30 @@ namespace SyleNia.Lib.Admin.LibAdminDAL
 
         #endregion
 
+        #region IDataAccessRead<CompanyAdminBO> Members
+
+        public EntityCollection<CompanyAdminBO> ReadAll(bool blnIsCacheRequired = false)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Tuple<EntityCollection<CompanyAdminBO>, int> ReadAll(int intStartIndex, int intRecCount, string strSortOrder = null)
+        {
+            throw new NotImplementedException();
+        }
+
+        public EntityCollection<CompanyAdminBO> ReadByQuery(FilterParamCollection objFilterParams)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Tuple<EntityCollection<CompanyAdminBO>, int> ReadByQuery(FilterParamCollection objFilterParams, int intStartIndex, int intRecCount, string strSortOrder = null)
+        {
+            throw new NotImplementedException();
+        }
+
+        #endregion
+
         #region Private methods
         /// <summary>
         /// Method reads all users from the database with OracleCacheDependency

@@ -1,7 +1,6 @@
 using System;
 using Oracle.DataAccess.Client;
 using Oracle.DataAccess.Types;
-using System.Data.SqlTypes;
 using System.Xml;
 using System.Xml.Serialization;
 

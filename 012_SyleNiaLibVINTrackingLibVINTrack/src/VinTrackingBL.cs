@@ -10,6 +10,26 @@ namespace SyleNia.Lib.VINTracking.LibVINTrackingBL
     {
         private IVinDao objVinDao;
 
+        public VinTrackingBL()
+        {
+            this.objVinDao = new VinDALFactory().GetVinDALPriovider();
+        }
+
+        public EntityCollection<VINTrackingBO> ReadAll()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Tuple<EntityCollection<VINTrackingBO>, int> ReadAll(int intStartIndex, int intRecCount, string strSortOrder = null)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Tuple<EntityCollection<VINTrackingBO>, int> ReadByQuery(FilterParamCollection objVinBO, int intStartIndex, int intRecCount, string strSortOrder = null)
+        {
+            throw new NotImplementedException();
+        }
+
         public EntityCollection<VINTrackingBO> ReadByQuery(FilterParamCollection objVinBO)
         {
             // Stays null unless the DAO read succeeds, so if the shared handler returns rather

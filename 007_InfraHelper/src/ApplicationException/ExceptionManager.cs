@@ -12,7 +12,7 @@ namespace Infra.Helper.ApplicationException
     /// It follows the facade design pattern where all the exception would be
     /// passed to the respective layers.
     /// </summary>
-    public partial class ExceptionManager
+    public static partial class ExceptionManager
     {
         /// <summary>
         /// This method handles the exception at the DAL layer and returns back
@@ -34,7 +34,7 @@ namespace Infra.Helper.ApplicationException
         /// </summary>
         /// <param name="objException">This is exception object thrown from the catch block</param>
         /// <returns>bool</returns>
-        public static bool HandleBusinessLayerException(Exception objException, bool blnIsPropagate)
+        public static bool HandleBusinessLayerException(Exception objException, bool blnIsPropagate = false)
         {
             return HandleException(objException, blnIsPropagate, ConfigManager.GetBLExceptionPolicy());
         }
@@ -45,7 +45,7 @@ namespace Infra.Helper.ApplicationException
         /// </summary>
         /// <param name="objException">This is exception object thrown from the catch block</param>
         /// <returns>bool</returns>
-        public static bool HandleCacheLayerException(Exception objException, bool blnIsPropagate)
+        public static bool HandleCacheLayerException(this Exception objException, bool blnIsPropagate)
         {
             return HandleException(objException, blnIsPropagate, ConfigManager.GetCLExceptionPolicy());
         }

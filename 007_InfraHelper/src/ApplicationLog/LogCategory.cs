@@ -16,5 +16,10 @@ namespace Infra.Helper.ApplicationLog
         public static readonly string Error = "ErrorCategory";
         public static readonly string Warning = "Warningcategory";
         public static readonly string Information = "InformationCategory";
+
+        /// <summary>
+        /// Priority of entries that a layer logs instead of raising.
+        /// </summary>
+        public const int EXCEPTION_LAYER = 2;
     }
 }
