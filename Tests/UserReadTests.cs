@@ -1,4 +1,8 @@
+using System;
+using System.Data;
 using System.Linq;
+using Infra.Helper.Common;
+using Infra.Helper.DataAccess;
 using SyleNia.Lib.Admin.LibAdminBL;
 using SyleNia.Lib.BO.LibBO;
 using SyleNia.Lib.Factory.LibBLFactory;
@@ -35,6 +39,68 @@ namespace Backend.Tests
             Assert.Equal("bob@example.com", arrUsers[1].EMAIL_ADDR);
             Assert.Equal("1234", arrUsers[1].PIN_CODE);
             Assert.Equal("user", arrUsers[1].ROLES);
+        }
+
+        [Fact]
+        public void ReadAllPagedReturnsThePageInOrderAndTheTotal()
+        {
+            TestDatabase.AddUser("dan", "Dan", "Moss");
+            TestDatabase.AddUser("eve", "Eve", "Cole");
+
+            Tuple<EntityCollection<UserBO>, int> objPage = objUserBL.ReadAll(2, 2, "LAST_NAME asc");
+
+            Assert.Equal(new[] { "dan", "bob" }, objPage.Item1.Select(objUser => objUser.LOGON_ID));
+            Assert.Equal(5, objPage.Item2);
+        }
+
+        [Fact]
+        public void ReadAllPagedWithoutSortOrderTakesTheFirstColumnDescending()
+        {
+            Assert.Equal(new[] { "cid", "bob" }, objUserBL.ReadAll(0, 2).Item1.Select(objUser => objUser.LOGON_ID));
+        }
+
+        [Fact]
+        public void ReadAllPagedRefusesASortOrderThatIsNoColumn()
+        {
+            Assert.ThrowsAny<Exception>(() => objUserBL.ReadAll(0, 2, "LAST_NAME; DROP TABLE web_users"));
+            Assert.Equal(3L, TestDatabase.Scalar("SELECT count(*) FROM web_users"));
+        }
+
+        [Fact]
+        public void ReadByQueryReturnsTheUsersMatchingEveryFilter()
+        {
+            FilterParamCollection objFilters = new FilterParamCollection();
+            objFilters.Add(new FilterParam { FilterKey = "ROLES", FilterValue = "user" });
+            objFilters.Add(new FilterParam { FilterKey = "LAST_NAME", FilterValue = "%e%", FilterOperator = FilterOperatorOption.Like });
+
+            Assert.Equal(new[] { "ann", "cid" }, objUserBL.ReadByQuery(objFilters).Select(objUser => objUser.LOGON_ID));
+            Assert.Equal(3, objUserBL.ReadByQuery(new FilterParamCollection()).Count);
+        }
+
+        [Fact]
+        public void ReadByQueryPagedReturnsThePageOfMatchesAndTheirTotal()
+        {
+            FilterParamCollection objFilters = new FilterParamCollection();
+            objFilters.Add(new FilterParam { FilterKey = "DEL_FLG", FilterValue = "N" });
+
+            Tuple<EntityCollection<UserBO>, int> objPage = objUserBL.ReadByQuery(objFilters, 1, 5, "FIRST_NAME desc");
+
+            Assert.Equal(new[] { "ann" }, objPage.Item1.Select(objUser => objUser.LOGON_ID));
+            Assert.Equal(2, objPage.Item2);
+        }
+
+        [Fact]
+        public void DBHelperRunsAProcedureWithTheGivenCredentials()
+        {
+            DBCon objConnection = new DBCon { User = "backend", Password = "backend", SID = "localhost/backend" };
+            using (IDataReader objReader = DBHelper.ExecuteReader("ASP_ADMIN_PKS.ReadAllUser", objConnection))
+            {
+                Assert.True(objReader.Read());
+                Assert.Equal("ann", objReader["LOGON_ID"]);
+            }
+
+            objConnection.Password = "wrong";
+            Assert.ThrowsAny<Exception>(() => DBHelper.ExecuteReader("ASP_ADMIN_PKS.ReadAllUser", objConnection));
         }
     }
 }

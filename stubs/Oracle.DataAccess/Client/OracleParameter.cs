@@ -22,6 +22,7 @@ namespace Oracle.DataAccess.Client
     {
         public OracleParameter()
         {
+            OracleDbType = OracleDbType.Varchar2;
             Direction = ParameterDirection.Input;
             ParameterName = string.Empty;
         }
