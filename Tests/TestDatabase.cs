@@ -1,3 +1,4 @@
+using System;
 using Npgsql;
 using Xunit;
 
@@ -11,6 +12,18 @@ namespace Backend.Tests
     internal static class TestDatabase
     {
         private const string CONNECTION = "Host=localhost;Username=backend;Password=backend;Database=backend";
+
+        /// <summary>
+        /// The back end runs inside an ASP.NET application. As Mono's ASP.NET host does, the test
+        /// domain is marked hosted at the application folder, so that once System.Web starts, the
+        /// settings come from its Web.config (App.config under that name), not from machine.config.
+        /// </summary>
+        static TestDatabase()
+        {
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".:!MonoAspNetHostedApp!:.", "yes");
+        }
 
         public static void Reset()
         {
