@@ -38,19 +38,15 @@ namespace Backend.Tests
 
         public static int Execute(string strSql, params object[] arrValues)
         {
-            using (NpgsqlConnection objConnection = new NpgsqlConnection(CONNECTION))
-            using (NpgsqlCommand objCommand = new NpgsqlCommand(strSql, objConnection))
-            {
-                foreach (object objValue in arrValues)
-                {
-                    objCommand.Parameters.AddWithValue(objValue);
-                }
-                objConnection.Open();
-                return objCommand.ExecuteNonQuery();
-            }
+            return Run(strSql, arrValues, objCommand => objCommand.ExecuteNonQuery());
         }
 
         public static object Scalar(string strSql, params object[] arrValues)
+        {
+            return Run(strSql, arrValues, objCommand => objCommand.ExecuteScalar());
+        }
+
+        private static T Run<T>(string strSql, object[] arrValues, Func<NpgsqlCommand, T> objRun)
         {
             using (NpgsqlConnection objConnection = new NpgsqlConnection(CONNECTION))
             using (NpgsqlCommand objCommand = new NpgsqlCommand(strSql, objConnection))
@@ -60,7 +56,7 @@ namespace Backend.Tests
                     objCommand.Parameters.AddWithValue(objValue);
                 }
                 objConnection.Open();
-                return objCommand.ExecuteScalar();
+                return objRun(objCommand);
             }
         }
     }
