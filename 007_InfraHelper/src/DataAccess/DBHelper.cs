@@ -285,27 +285,24 @@ namespace Infra.Helper.DataAccess
         /// <param name="objParam">paramter to be added to the command object</param>
         private static void AttachOracleParameter(DbCommand objCmd, DBParam objParam)
         {
-            using (OracleParameter objOracleParam = new OracleParameter())
+            // Not disposed here: the command still sends it when it runs.
+            OracleParameter objOracleParam = new OracleParameter();
+            // A positive ArrayBindSize binds the value as an Oracle collection; zero or less
+            // binds a single object.
+            if (objParam.ArrayBindSize > 0)
             {
-                // A positive ArrayBindSize binds the value as an Oracle collection; zero or less
-                // binds a single object.
-                if (objParam.ArrayBindSize > 0)
-                {
-                    objOracleParam.OracleDbType = OracleDbType.Array;
-                    objOracleParam.ArrayBindSize = new int[objParam.ArrayBindSize];
-                }
-                else
-                {
-                    objOracleParam.OracleDbType = OracleDbType.Object;
-                }
-                objOracleParam.UdtTypeName = objParam.UdtTypeName;
-                objOracleParam.Value = objParam.ParamValue;
-                // UDT parameters are always sent as input; their values are never read back.
-                objOracleParam.Direction = ParameterDirection.Input;
-                // The parameter is added to the command inside a using block, so it is disposed
-                // when the block ends even though the command still refers to it.
-                objCmd.Parameters.Add(objOracleParam);
+                objOracleParam.OracleDbType = OracleDbType.Array;
+                objOracleParam.ArrayBindSize = new int[objParam.ArrayBindSize];
             }
+            else
+            {
+                objOracleParam.OracleDbType = OracleDbType.Object;
+            }
+            objOracleParam.UdtTypeName = objParam.UdtTypeName;
+            objOracleParam.Value = objParam.ParamValue;
+            // UDT parameters are always sent as input; their values are never read back.
+            objOracleParam.Direction = ParameterDirection.Input;
+            objCmd.Parameters.Add(objOracleParam);
         }
 
 

@@ -62,10 +62,11 @@ namespace Oracle.DataAccess.Client
         }
 
         /// <summary>
-        /// Holds no unmanaged resource: a command may still send it after it is disposed.
+        /// As with ODP.NET, disposing releases the value: a command run after that does not send it.
         /// </summary>
         public void Dispose()
         {
+            Value = null;
         }
     }
 }
