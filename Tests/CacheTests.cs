@@ -6,7 +6,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Web;
 using Infra.Helper.Common;
-using Microsoft.Practices.EnterpriseLibrary.Common.Configuration;
 using SyleNia.Lib.Admin.LibAdminBL;
 using SyleNia.Lib.BO.LibBO;
 using SyleNia.Lib.Factory.LibBLFactory;
@@ -94,7 +93,6 @@ namespace Backend.Tests
             string strInformationLogFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"c:\Logger.log");
             File.Delete(strLogFile);
             File.Delete(strInformationLogFile);
-            EnterpriseLibraryContainer.Current = EnterpriseLibraryContainer.CreateDefaultContainer(ConfigurationSourceFactory.Create());
 
             objUserBL.ReadAllCacheData();
             Assert.Contains("Message: User Cache Empty - UserCache- Logged from CL Layer", File.ReadAllText(strLogFile));

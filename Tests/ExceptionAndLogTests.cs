@@ -15,7 +15,6 @@ namespace Backend.Tests
 
         public ExceptionAndLogTests()
         {
-            EnterpriseLibraryContainer.Current = EnterpriseLibraryContainer.CreateDefaultContainer(ConfigurationSourceFactory.Create());
             File.Delete(strLogFile);
             File.Delete(strInformationLogFile);
         }
@@ -54,7 +53,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void InformationWritesThroughTheConfigurationBuiltInCode()
+        public void InformationWritesThroughTheConfigurationBuiltInCodeAndLeavesTheOthersToTheirs()
         {
             LoggerUtil.LogInformation(9, 1, "Cache", "cache filled");
             LoggerUtil.LogWarning(8, 1, "Cache", "cache empty");
@@ -62,7 +61,7 @@ namespace Backend.Tests
             string strLog = File.ReadAllText(strInformationLogFile);
             Assert.StartsWith("Timestamp: " + DateTime.UtcNow.ToString("yyyy-MM-dd"), strLog);
             Assert.EndsWith("..." + Environment.NewLine + ")}" + Environment.NewLine, strLog);
-            Assert.False(File.Exists(strLogFile));
+            Assert.Contains("Category: Warningcategory" + Environment.NewLine + "Title: Cache", File.ReadAllText(strLogFile));
         }
     }
 }

@@ -6,7 +6,6 @@ using System.Web.SessionState;
 using Infra.Helper.ApplicationSession;
 using Infra.Helper.Business;
 using Infra.Helper.Common;
-using Microsoft.Practices.EnterpriseLibrary.Common.Configuration;
 using SyleNia.Lib.BO.LibBO;
 using SyleNia.Lib.Factory.LibBLFactory;
 using Xunit;
@@ -43,7 +42,6 @@ namespace Backend.Tests
         [Fact]
         public void VinSearchMapsTheRowsOfItsFiltersAndLogsAWarningForNone()
         {
-            EnterpriseLibraryContainer.Current = EnterpriseLibraryContainer.CreateDefaultContainer(ConfigurationSourceFactory.Create());
             string strLogFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Backend.log");
             File.Delete(strLogFile);
             var objVinBL = AppBLFactory.GetVinBLPriovider().GetVinTrackingBLPriovider();

@@ -28,8 +28,7 @@ namespace Infra.Helper.ApplicationLog
             logEntry.Severity = TraceEventType.Error;
             //This can ge set by looking at config file
             logEntry.Categories.Add(LogCategory.Error);
-            // Writes with the current Enterprise Library container; only LogInformation replaces
-            // that container first.
+            // Writes with the current Enterprise Library container.
             Logger.Write(logEntry);
         }
 
@@ -54,8 +53,8 @@ namespace Infra.Helper.ApplicationLog
 
         public static void LogInformation(Log log)
         {
-            // Builds a logging configuration in code on every call and replaces the process-wide
-            // container, which also affects how LogError and LogWarning write afterwards.
+            // Builds a logging configuration in code on every call and writes through a log writer
+            // of its own, leaving the process-wide container to LogError and LogWarning.
             Microsoft.Practices.EnterpriseLibrary.Common.Configuration.ConfigurationSourceBuilder config = new Microsoft.Practices.EnterpriseLibrary.Common.Configuration.ConfigurationSourceBuilder();
             config.ConfigureLogging()
                 .WithOptions
@@ -75,14 +74,14 @@ namespace Infra.Helper.ApplicationLog
                 .SendTo.SharedListenerNamed("Formatted EventLog TraceListener");
             var dictionarySource = new Microsoft.Practices.EnterpriseLibrary.Common.Configuration.DictionaryConfigurationSource();
             config.UpdateConfigurationWithReplace(dictionarySource);
-            Microsoft.Practices.EnterpriseLibrary.Common.Configuration.EnterpriseLibraryContainer.Current =
-                Microsoft.Practices.EnterpriseLibrary.Common.Configuration.EnterpriseLibraryContainer.CreateDefaultContainer(dictionarySource);
+            LogWriter objLogWriter =
+                Microsoft.Practices.EnterpriseLibrary.Common.Configuration.EnterpriseLibraryContainer.CreateDefaultContainer(dictionarySource).GetInstance<LogWriter>();
 
             LogEntry logEntry = GetLogEntryObject(log);
             logEntry.Severity = TraceEventType.Information;
             //This can ge set by looking at config file
             logEntry.Categories.Add(LogCategory.Information);
-            Logger.Write(logEntry);
+            objLogWriter.Write(logEntry);
         }
 
         public static void LogInformation(int EventId, int Priority, string title, string message)

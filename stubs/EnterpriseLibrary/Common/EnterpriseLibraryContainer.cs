@@ -1,5 +1,7 @@
 // Stand-in for Enterprise Library 5's container: here it holds the configuration source that
 // logging writes through. Data access and exception handling read the default source.
+using Microsoft.Practices.EnterpriseLibrary.Logging;
+
 namespace Microsoft.Practices.EnterpriseLibrary.Common.Configuration
 {
     public class EnterpriseLibraryContainer
@@ -25,6 +27,14 @@ namespace Microsoft.Practices.EnterpriseLibrary.Common.Configuration
         public static EnterpriseLibraryContainer CreateDefaultContainer(IConfigurationSource configurationSource)
         {
             return new EnterpriseLibraryContainer(configurationSource);
+        }
+
+        /// <summary>
+        /// The only instance that callers take from a container: the log writer of its source.
+        /// </summary>
+        public T GetInstance<T>() where T : LogWriter
+        {
+            return (T)new LogWriter(Source);
         }
     }
 }

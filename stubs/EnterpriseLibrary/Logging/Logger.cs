@@ -1,6 +1,6 @@
-// Stand-in for Enterprise Library 5's Logger (no registry serves Enterprise Library): an entry
-// goes to every listener of its categories, formatted by the listener's text template, through
-// the logging settings of the current container.
+// Stand-in for Enterprise Library 5's Logger and LogWriter (no registry serves Enterprise
+// Library): an entry goes to every listener of its categories, formatted by the listener's text
+// template, through the logging settings of a container: Logger's is the current container.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -36,14 +36,32 @@ namespace Microsoft.Practices.EnterpriseLibrary.Logging
 
     public static class Logger
     {
+        public static void Write(LogEntry log)
+        {
+            EnterpriseLibraryContainer.Current.GetInstance<LogWriter>().Write(log);
+        }
+    }
+
+    /// <summary>
+    /// Writes through the logging settings of one configuration source.
+    /// </summary>
+    public class LogWriter
+    {
         private static readonly object objLock = new object();
+
+        private readonly IConfigurationSource objSource;
+
+        internal LogWriter(IConfigurationSource configurationSource)
+        {
+            objSource = configurationSource;
+        }
 
         /// <summary>
         /// A category that the settings don't name is not written.
         /// </summary>
-        public static void Write(LogEntry log)
+        public void Write(LogEntry log)
         {
-            LoggingSettings objSettings = (LoggingSettings)EnterpriseLibraryContainer.Current.Source.GetSection(LoggingSettings.SECTION_NAME);
+            LoggingSettings objSettings = (LoggingSettings)objSource.GetSection(LoggingSettings.SECTION_NAME);
             ICollection<string> objCategories = log.Categories.Count > 0 ? log.Categories : new[] { objSettings.DefaultCategory };
             foreach (string strCategory in objCategories)
             {
