@@ -7,6 +7,9 @@ namespace Infra.Helper.ApplicationCache
 {
     public class ODPNetCacheDependency : CacheDependency
     {
+        private OracleCommand objoraCommand;
+        private OracleDependency objDependency;
+
         public ODPNetCacheDependency() : base()
         { }
         /// <summary>
@@ -27,8 +30,8 @@ namespace Infra.Helper.ApplicationCache
 
         public void CinfigureCache(DbCommand objCommand)
         {
-            OracleCommand objoraCommand = (OracleCommand)objCommand;
-            OracleDependency objDependency = new OracleDependency(objoraCommand);
+            objoraCommand = (OracleCommand)objCommand;
+            objDependency = new OracleDependency(objoraCommand);
             // With IsNotifiedOnce set to false the registration stays active after the first
             // change, so later changes also invalidate the cache.
             objoraCommand.Notification.IsNotifiedOnce = false;
@@ -39,6 +42,23 @@ namespace Infra.Helper.ApplicationCache
         {
             // Tells ASP.NET cache that the entry depending on this object is no longer valid.
             NotifyDependencyChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Called when the cache entry goes: the database registration and its listener go too.
+        /// </summary>
+        protected override void DependencyDispose()
+        {
+            if (objDependency != null)
+            {
+                objDependency.OnChange -= new OnChangeEventHandler(OnDatabaseNotification);
+                using (OracleConnection objConnection = new OracleConnection(objoraCommand.Connection.ConnectionString))
+                {
+                    objConnection.Open();
+                    objDependency.RemoveRegistration(objConnection);
+                }
+            }
+            base.DependencyDispose();
         }
     }
 }

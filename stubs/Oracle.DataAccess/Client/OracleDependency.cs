@@ -77,6 +77,17 @@ namespace Oracle.DataAccess.Client
         }
 
         /// <summary>
+        /// From then on, changes are no longer notified.
+        /// </summary>
+        public void RemoveRegistration(OracleConnection con)
+        {
+            lock (objRegistered)
+            {
+                objRegistered.Remove(this);
+            }
+        }
+
+        /// <summary>
         /// One shared connection listens for every dependency.
         /// </summary>
         private static void StartListener(string strConnectionString)
