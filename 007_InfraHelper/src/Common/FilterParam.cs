@@ -117,7 +117,7 @@ namespace Infra.Helper.Common
             if (!FILTEROPERATORIsNull)
             {
                 // The cast assumes the database returns the attribute as an int.
-                FilterOperatorOpt = (int)OracleUdt.GetValue(con, pUdt, "FILTEROPERATOR");
+                FilterOperator = (FilterOperatorOption)(int)OracleUdt.GetValue(con, pUdt, "FILTEROPERATOR");
             }
 
             FilterValue = (string)OracleUdt.GetValue(con, pUdt, "FILTERVALUE");
