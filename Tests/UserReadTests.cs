@@ -3,9 +3,12 @@ using System.Data;
 using System.Linq;
 using Infra.Helper.Common;
 using Infra.Helper.DataAccess;
+using Npgsql;
 using SyleNia.Lib.Admin.LibAdminBL;
+using SyleNia.Lib.Admin.LibAdminDAL;
 using SyleNia.Lib.BO.LibBO;
 using SyleNia.Lib.Factory.LibBLFactory;
+using SyleNia.Lib.Factory.LibDALFactory;
 using Xunit;
 
 namespace Backend.Tests
@@ -87,6 +90,46 @@ namespace Backend.Tests
 
             Assert.Equal(new[] { "ann" }, objPage.Item1.Select(objUser => objUser.LOGON_ID));
             Assert.Equal(2, objPage.Item2);
+        }
+
+        [Fact]
+        public void EveryReadGivesItsConnectionBack()
+        {
+            AdminDALFactory objDALFactory = AppDALFactory.GetAdminDALPriovider();
+            IUserDao objUserDao = objDALFactory.GetUserDALPriovider();
+            FilterParamCollection objFilters = new FilterParamCollection();
+            Action[] arrReads =
+            {
+                () => objUserDao.ReadAll(true),
+                () => objUserDao.ReadAll(false),
+                () => objUserDao.ReadAll(0, 2),
+                () => objUserDao.GetActiveUsers(),
+                () => objUserDao.ReadByQuery(objFilters),
+                () => objUserDao.ReadByQuery(objFilters, 0, 2),
+                () => objDALFactory.GetCompanyAdminDALPriovider().GetUsers(true),
+                () => objDALFactory.GetCompanyAdminDALPriovider().GetUsers(false),
+                () => objDALFactory.GetWebUserDALPriovider().ReadAll(true),
+                () => objDALFactory.GetWebUserDALPriovider().ReadAll(false),
+                () => objDALFactory.GetCustMaterDALPriovider().ReadAll(true),
+                () => objDALFactory.GetCustMaterDALPriovider().ReadAll(false),
+                () => objDALFactory.GetMakeMaterDALPriovider().ReadAll(true),
+                () => objDALFactory.GetMakeMaterDALPriovider().ReadAll(false),
+                () => AppBLFactory.GetVinBLPriovider().GetVinTrackingBLPriovider().ReadByQuery(objFilters)
+            };
+            // The first cached read starts the shared change listener, which keeps its connection.
+            arrReads[0]();
+            NpgsqlConnection.ClearAllPools();
+            object objStart = TestDatabase.Scalar("SELECT clock_timestamp()");
+
+            foreach (Action objRead in arrReads)
+            {
+                objRead();
+                objRead();
+            }
+
+            // Reads one after another share one pooled connection; a reader left open keeps it, so
+            // the next read opens another.
+            Assert.Equal(1L, TestDatabase.Scalar("SELECT count(*) FROM pg_stat_activity WHERE datname = 'backend' AND backend_start > $1", objStart));
         }
 
         [Fact]

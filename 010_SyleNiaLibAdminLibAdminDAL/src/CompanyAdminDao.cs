@@ -72,18 +72,20 @@ namespace SyleNia.Lib.Admin.LibAdminDAL
                 // query registers for change notification and the cache entry built from it can be
                 // invalidated when the rows change.
                 ODPNetCacheDependency objODPCacheDependency = new ODPNetCacheDependency();
-                IDataReader objDataReader = DBHelper.ExecuteReader(
+                using (IDataReader objDataReader = DBHelper.ExecuteReader(
                                                   "ASP_ADMIN_PKS.ReadAllUser",
                                                   objODPCacheDependency
-                                                  );
-                while (objDataReader.Read())
+                                                  ))
                 {
-                    CompanyUserBO objCompanyUserBO = new CompanyUserBO();
-                    objCompanyUserBO.LAST_NAME = objDataReader["LAST_NAME"].ToString();
-                    objCompanyUserBO.FIRST_NAME = objDataReader["FIRST_NAME"].ToString();
-                    objCompanyUserBO.WEB_USER_UID = Convert.ToInt64(objDataReader["WEB_USER_UID"]);
-                    objCompanyUserBO.EMAIL_ADDR = objDataReader["EMAIL_ADDR"].ToString();
-                    objCompanyUserCols.Add(objCompanyUserBO);
+                    while (objDataReader.Read())
+                    {
+                        CompanyUserBO objCompanyUserBO = new CompanyUserBO();
+                        objCompanyUserBO.LAST_NAME = objDataReader["LAST_NAME"].ToString();
+                        objCompanyUserBO.FIRST_NAME = objDataReader["FIRST_NAME"].ToString();
+                        objCompanyUserBO.WEB_USER_UID = Convert.ToInt64(objDataReader["WEB_USER_UID"]);
+                        objCompanyUserBO.EMAIL_ADDR = objDataReader["EMAIL_ADDR"].ToString();
+                        objCompanyUserCols.Add(objCompanyUserBO);
+                    }
                 }
                 // An empty result is logged and never cached, so a later call reads the database
                 // again instead of serving an empty cached list.
@@ -121,18 +123,19 @@ namespace SyleNia.Lib.Admin.LibAdminDAL
             EntityCollection<CompanyUserBO> objCompanyUserCols = new EntityCollection<CompanyUserBO>();
             try
             {
-                IDataReader objDataReader = DBHelper.ExecuteReader(
+                using (IDataReader objDataReader = DBHelper.ExecuteReader(
                                                   "ASP_ADMIN_PKS.ReadAllUser"
-                                                  );
-
-                while (objDataReader.Read())
+                                                  ))
                 {
-                    CompanyUserBO objCompanyUserBO = new CompanyUserBO();
-                    // Unlike the cached path, columns are mapped by the generic converter rather
-                    // than by name, so the two paths can fill different properties from the same
-                    // procedure.
-                    Utility.ConvertToBO(objDataReader, objCompanyUserBO);
-                    objCompanyUserCols.Add(objCompanyUserBO);
+                    while (objDataReader.Read())
+                    {
+                        CompanyUserBO objCompanyUserBO = new CompanyUserBO();
+                        // Unlike the cached path, columns are mapped by the generic converter rather
+                        // than by name, so the two paths can fill different properties from the same
+                        // procedure.
+                        Utility.ConvertToBO(objDataReader, objCompanyUserBO);
+                        objCompanyUserCols.Add(objCompanyUserBO);
+                    }
                 }
 
                 if (objCompanyUserCols.Count == 0)

@@ -32,16 +32,17 @@ namespace SyleNia.Lib.Admin.LibAdminDAL
                 ODPNetCacheDependency objODPCacheDependency = new ODPNetCacheDependency();
                 // The dependency is registered by passing it to this reader; the cache entry
                 // inserted below depends on it to be refreshed when customer data changes.
-                IDataReader objDataReader = DBHelper.ExecuteReader(
+                using (IDataReader objDataReader = DBHelper.ExecuteReader(
                                                   "ASP_ADMIN_PKS.ReadAllCustomer",
                                                   objODPCacheDependency
-                                                  );
-
-                while (objDataReader.Read())
+                                                  ))
                 {
-                    CustMasterBO objWebUsersBO = new CustMasterBO();
-                    Utility.ConvertToBO(objDataReader, objWebUsersBO);
-                    objCustMasterCols.Add(objWebUsersBO);
+                    while (objDataReader.Read())
+                    {
+                        CustMasterBO objWebUsersBO = new CustMasterBO();
+                        Utility.ConvertToBO(objDataReader, objWebUsersBO);
+                        objCustMasterCols.Add(objWebUsersBO);
+                    }
                 }
 
                 // Empty results are only logged, not cached, so an empty table is re-read on every
@@ -78,14 +79,16 @@ namespace SyleNia.Lib.Admin.LibAdminDAL
             EntityCollection<CustMasterBO> objCustMasterCols = new EntityCollection<CustMasterBO>();
             try
             {
-                IDataReader objDataReader = DBHelper.ExecuteReader(
+                using (IDataReader objDataReader = DBHelper.ExecuteReader(
                                                   "ASP_ADMIN_PKS.ReadAllCustomer"
-                                                  );
-                while (objDataReader.Read())
+                                                  ))
                 {
-                    CustMasterBO objWebUsersBO = new CustMasterBO();
-                    Utility.ConvertToBO(objDataReader, objWebUsersBO);
-                    objCustMasterCols.Add(objWebUsersBO);
+                    while (objDataReader.Read())
+                    {
+                        CustMasterBO objWebUsersBO = new CustMasterBO();
+                        Utility.ConvertToBO(objDataReader, objWebUsersBO);
+                        objCustMasterCols.Add(objWebUsersBO);
+                    }
                 }
 
                 if (objCustMasterCols.Count == 0)

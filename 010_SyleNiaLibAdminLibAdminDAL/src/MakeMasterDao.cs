@@ -29,15 +29,16 @@ namespace SyleNia.Lib.Admin.LibAdminDAL
                 // Passing this dependency to the reader lets the cache entry expire when the maker
                 // data in the database changes.
                 ODPNetCacheDependency objCacheDependency = new ODPNetCacheDependency();
-                IDataReader dataReader = DBHelper.ExecuteReader("ASP_ADMIN_PKS.ReadAllMaker", objCacheDependency);
-
-                while (dataReader.Read())
+                using (IDataReader dataReader = DBHelper.ExecuteReader("ASP_ADMIN_PKS.ReadAllMaker", objCacheDependency))
                 {
-                    MakeMasterBO objMakeMasterBO = new MakeMasterBO();
+                    while (dataReader.Read())
+                    {
+                        MakeMasterBO objMakeMasterBO = new MakeMasterBO();
 
-                    Infra.Helper.Common.Utility.ConvertToBO(dataReader, objMakeMasterBO);
+                        Infra.Helper.Common.Utility.ConvertToBO(dataReader, objMakeMasterBO);
 
-                    objEntityCollection.Add(objMakeMasterBO);
+                        objEntityCollection.Add(objMakeMasterBO);
+                    }
                 }
 
                 // Only a non-empty list is stored, so an empty result is fetched again on the next
@@ -69,15 +70,16 @@ namespace SyleNia.Lib.Admin.LibAdminDAL
             EntityCollection<MakeMasterBO> objEntityCollection = new EntityCollection<MakeMasterBO>();
             try
             {
-                IDataReader dataReader = DBHelper.ExecuteReader("ASP_ADMIN_PKS.ReadAllMaker");
-
-                while (dataReader.Read())
+                using (IDataReader dataReader = DBHelper.ExecuteReader("ASP_ADMIN_PKS.ReadAllMaker"))
                 {
-                    MakeMasterBO objMakeMasterBO = new MakeMasterBO();
+                    while (dataReader.Read())
+                    {
+                        MakeMasterBO objMakeMasterBO = new MakeMasterBO();
 
-                    Infra.Helper.Common.Utility.ConvertToBO(dataReader, objMakeMasterBO);
+                        Infra.Helper.Common.Utility.ConvertToBO(dataReader, objMakeMasterBO);
 
-                    objEntityCollection.Add(objMakeMasterBO);
+                        objEntityCollection.Add(objMakeMasterBO);
+                    }
                 }
 
                 if (objEntityCollection.Count == 0)

@@ -29,15 +29,16 @@ namespace SyleNia.Lib.Admin.LibAdminDAL
             try
             {
 
-                IDataReader objDataReader = DBHelper.ExecuteReader(
+                using (IDataReader objDataReader = DBHelper.ExecuteReader(
                                                   "ASP_ADMIN_PKS.ActiveUser"
-                                                  );
-
-                while (objDataReader.Read())
+                                                  ))
                 {
-                    UserBO objuserBO = new UserBO();
-                    Utility.ConvertToBO(objDataReader, objuserBO);
-                    objuserBOCols.Add(objuserBO);
+                    while (objDataReader.Read())
+                    {
+                        UserBO objuserBO = new UserBO();
+                        Utility.ConvertToBO(objDataReader, objuserBO);
+                        objuserBOCols.Add(objuserBO);
+                    }
                 }
 
                 if (objuserBOCols.Count == 0)
@@ -80,17 +81,18 @@ namespace SyleNia.Lib.Admin.LibAdminDAL
                 objDBParamList.Add(new DBParam("p_rec_count", intRecCount, DbType.Int32));
                 objDBParamList.Add(new DBParam("p_sort_order", strSortOrder, DbType.String));
 
-                objDataReader = DBHelper.ExecuteReader("ASP_ADMIN_PKS.ReadAllUserByPage", objDBParamList);
-
-                while (objDataReader.Read())
+                using (objDataReader = DBHelper.ExecuteReader("ASP_ADMIN_PKS.ReadAllUserByPage", objDBParamList))
                 {
-                    // Every row carries the same total_rec column, the count of all matching
-                    // records before paging; keeping the last row's value is enough. With no rows
-                    // the total stays 0.
-                    intTotalRec = Convert.ToInt32(objDataReader["total_rec"]);
-                    UserBO objUserBO = new UserBO();
-                    Utility.ConvertToBO(objDataReader, objUserBO);
-                    objUserBOCols.Add(objUserBO);
+                    while (objDataReader.Read())
+                    {
+                        // Every row carries the same total_rec column, the count of all matching
+                        // records before paging; keeping the last row's value is enough. With no rows
+                        // the total stays 0.
+                        intTotalRec = Convert.ToInt32(objDataReader["total_rec"]);
+                        UserBO objUserBO = new UserBO();
+                        Utility.ConvertToBO(objDataReader, objUserBO);
+                        objUserBOCols.Add(objUserBO);
+                    }
                 }
 
                 if (objUserBOCols.Count == 0)
@@ -131,16 +133,17 @@ namespace SyleNia.Lib.Admin.LibAdminDAL
                 objDBParamList.Add(new DBParam("p_rec_count", intRecCount , DbType.Int32));
                 objDBParamList.Add(new DBParam("p_sort_order", strSortOrder, DbType.String));
 
-                IDataReader objReader = DBHelper.ExecuteReader("ASP_ADMIN_PKS.QueryUserByPage", objDBParamList);
-
-                while (objReader.Read())
+                using (IDataReader objReader = DBHelper.ExecuteReader("ASP_ADMIN_PKS.QueryUserByPage", objDBParamList))
                 {
-                    // total_rec is repeated on each row; the last value read is the full match
-                    // count, and it is 0 when nothing matches.
-                    intTotalRec =Convert.ToInt32( objReader["total_rec"]);
-                    UserBO objUserBO = new UserBO();
-                    Utility.ConvertToBO(objReader, objUserBO);
-                    colUserBO.Add(objUserBO);
+                    while (objReader.Read())
+                    {
+                        // total_rec is repeated on each row; the last value read is the full match
+                        // count, and it is 0 when nothing matches.
+                        intTotalRec =Convert.ToInt32( objReader["total_rec"]);
+                        UserBO objUserBO = new UserBO();
+                        Utility.ConvertToBO(objReader, objUserBO);
+                        colUserBO.Add(objUserBO);
+                    }
                 }
                 // On an empty result the filter set is serialized to XML into the warning so the
                 // search that found nothing can be traced.
@@ -171,13 +174,14 @@ namespace SyleNia.Lib.Admin.LibAdminDAL
                 DBParam objParam1 = new DBParam("p_param_lst", "FILTERPARAMTAB", arrParam, arrParam.Length);
 
 
-                IDataReader objReader = DBHelper.ExecuteReader("ASP_ADMIN_PKS.QueryUser", objParam1);
-
-                while (objReader.Read())
+                using (IDataReader objReader = DBHelper.ExecuteReader("ASP_ADMIN_PKS.QueryUser", objParam1))
                 {
-                    UserBO objUserBO = new UserBO();
-                    Utility.ConvertToBO(objReader, objUserBO);
-                    colUserBO.Add(objUserBO);
+                    while (objReader.Read())
+                    {
+                        UserBO objUserBO = new UserBO();
+                        Utility.ConvertToBO(objReader, objUserBO);
+                        colUserBO.Add(objUserBO);
+                    }
                 }
                 if (colUserBO.Count == 0)
                     LoggerUtil.LogWarning(100, 1, "User Search", "User search returns (0) record - Search Query -"
@@ -204,16 +208,17 @@ namespace SyleNia.Lib.Admin.LibAdminDAL
                 // The dependency is attached to this reader so the cache entry inserted below is
                 // dropped when the ReadAllUser result changes in the database.
                 ODPNetCacheDependency objODPCacheDependency = new ODPNetCacheDependency();
-                IDataReader objDataReader = DBHelper.ExecuteReader(
+                using (IDataReader objDataReader = DBHelper.ExecuteReader(
                                                   "ASP_ADMIN_PKS.ReadAllUser",
                                                   objODPCacheDependency
-                                                  );
-
-                while (objDataReader.Read())
+                                                  ))
                 {
-                    UserBO objUserBO = new UserBO();
-                    Utility.ConvertToBO(objDataReader, objUserBO);
-                    objUserBOCols.Add(objUserBO);
+                    while (objDataReader.Read())
+                    {
+                        UserBO objUserBO = new UserBO();
+                        Utility.ConvertToBO(objDataReader, objUserBO);
+                        objUserBOCols.Add(objUserBO);
+                    }
                 }
 
                 // Only a non-empty list is cached; an empty read is logged and the next cached
@@ -249,15 +254,16 @@ namespace SyleNia.Lib.Admin.LibAdminDAL
             EntityCollection<UserBO> objUserBOCols = new EntityCollection<UserBO>();
             try
             {
-                IDataReader objDataReader = DBHelper.ExecuteReader(
+                using (IDataReader objDataReader = DBHelper.ExecuteReader(
                                                   "ASP_ADMIN_PKS.ReadAllUser"
-                                                  );
-
-                while (objDataReader.Read())
+                                                  ))
                 {
-                    UserBO objUserBO = new UserBO();
-                    Utility.ConvertToBO(objDataReader, objUserBO);
-                    objUserBOCols.Add(objUserBO);
+                    while (objDataReader.Read())
+                    {
+                        UserBO objUserBO = new UserBO();
+                        Utility.ConvertToBO(objDataReader, objUserBO);
+                        objUserBOCols.Add(objUserBO);
+                    }
                 }
 
                 if (objUserBOCols.Count == 0)

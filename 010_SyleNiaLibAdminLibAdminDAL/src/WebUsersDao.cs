@@ -29,15 +29,16 @@ namespace SyleNia.Lib.Admin.LibAdminDAL
                 // The dependency must be created before the call and passed to it, so the cached
                 // list is invalidated when the underlying data changes.
                 ODPNetCacheDependency objCacheDependency = new ODPNetCacheDependency();
-                IDataReader dataReader = DBHelper.ExecuteReader("ASP_ADMIN_PKS.ReadAllUser", objCacheDependency);
-
-                while (dataReader.Read())
+                using (IDataReader dataReader = DBHelper.ExecuteReader("ASP_ADMIN_PKS.ReadAllUser", objCacheDependency))
                 {
-                    WebUsersBO objWebUsersBO = new WebUsersBO();
+                    while (dataReader.Read())
+                    {
+                        WebUsersBO objWebUsersBO = new WebUsersBO();
 
-                    Infra.Helper.Common.Utility.ConvertToBO(dataReader, objWebUsersBO);
+                        Infra.Helper.Common.Utility.ConvertToBO(dataReader, objWebUsersBO);
 
-                    objEntityCollection.Add(objWebUsersBO);
+                        objEntityCollection.Add(objWebUsersBO);
+                    }
                 }
 
                 // An empty list is never cached, so the next cached read queries the database
@@ -69,15 +70,16 @@ namespace SyleNia.Lib.Admin.LibAdminDAL
             EntityCollection<WebUsersBO> objEntityCollection = new EntityCollection<WebUsersBO>();
             try
             {
-                IDataReader dataReader = DBHelper.ExecuteReader("ASP_ADMIN_PKS.ReadAllUser");
-
-                while (dataReader.Read())
+                using (IDataReader dataReader = DBHelper.ExecuteReader("ASP_ADMIN_PKS.ReadAllUser"))
                 {
-                    WebUsersBO objWebUsersBO = new WebUsersBO();
+                    while (dataReader.Read())
+                    {
+                        WebUsersBO objWebUsersBO = new WebUsersBO();
 
-                    Infra.Helper.Common.Utility.ConvertToBO(dataReader, objWebUsersBO);
+                        Infra.Helper.Common.Utility.ConvertToBO(dataReader, objWebUsersBO);
 
-                    objEntityCollection.Add(objWebUsersBO);
+                        objEntityCollection.Add(objWebUsersBO);
+                    }
                 }
 
                 if (objEntityCollection.Count == 0)

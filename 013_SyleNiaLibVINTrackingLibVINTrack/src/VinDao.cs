@@ -49,15 +49,17 @@ namespace SyleNia.Lib.VINTracking.LibVINTrackingDAL
                 DBParam dbpParamList = new DBParam("p_param_lst", "FILTERPARAMTAB", fltArrParamList, fltArrParamList.Length);
 
                 //call the db helper function to execute reader with paramlist
-                IDataReader dataReader = DBHelper.ExecuteReader("ASP_ADMIN_PKS.QueryUser", dbpParamList);
-                // Each row becomes a new business object, so rows are never merged or deduplicated
-                // here.
-                while (dataReader.Read())
+                using (IDataReader dataReader = DBHelper.ExecuteReader("ASP_ADMIN_PKS.QueryUser", dbpParamList))
                 {
-                    VINTrackingBO objVin = new VINTrackingBO();
-                    //if data was retreived from db, map the fields to vin tracking bo
-                    Utility.ConvertToBO(dataReader, objVin);
-                    objVins.Add(objVin);
+                    // Each row becomes a new business object, so rows are never merged or deduplicated
+                    // here.
+                    while (dataReader.Read())
+                    {
+                        VINTrackingBO objVin = new VINTrackingBO();
+                        //if data was retreived from db, map the fields to vin tracking bo
+                        Utility.ConvertToBO(dataReader, objVin);
+                        objVins.Add(objVin);
+                    }
                 }
 
                 // A search with no results is logged as a warning with the filters serialized to

@@ -1,6 +1,5 @@
 // Stand-in for ODP.NET's OracleDataReader: PostgreSQL's rows, with column names upper case as
-// Oracle reports them. Read to its end, it closes itself, and with it the connection when the
-// command asked for that.
+// Oracle reports them. Closing it closes the connection when the command asked for that.
 using System;
 using System.Collections;
 using System.Data.Common;
@@ -17,15 +16,7 @@ namespace Oracle.DataAccess.Client
             objReader = objNpgsqlReader;
         }
 
-        public override bool Read()
-        {
-            bool blnRead = objReader.Read();
-            if (!blnRead)
-            {
-                Close();
-            }
-            return blnRead;
-        }
+        public override bool Read() => objReader.Read();
 
         public override string GetName(int ordinal) => objReader.GetName(ordinal).ToUpperInvariant();
 
