@@ -133,6 +133,31 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void APersonRowWithANullAgeOrAnAgeBeyondInt32IsMapped()
+        {
+            DataTable objTable = new DataTable();
+            objTable.Columns.Add("PNAME", typeof(string));
+            objTable.Columns.Add("ADDRESS", typeof(string));
+            objTable.Columns.Add("AGE", typeof(long));
+            objTable.Rows.Add("Bo", "Bergen", 5000000000L);
+            objTable.Rows.Add("Ann", "Oslo", DBNull.Value);
+            PersonBO objFirst = new PersonBO();
+            PersonBO objSecond = new PersonBO();
+
+            using (IDataReader objReader = objTable.CreateDataReader())
+            {
+                objReader.Read();
+                objFirst.ConvertToPersonBO(objReader);
+                objReader.Read();
+                objSecond.ConvertToPersonBO(objReader);
+            }
+
+            Assert.Equal(5000000000L, objFirst.Age);
+            Assert.Equal("Ann", objSecond.Name);
+            Assert.Equal(0L, objSecond.Age);
+        }
+
+        [Fact]
         public void DBHelperRunsAProcedureWithTheGivenCredentials()
         {
             DBCon objConnection = new DBCon { User = "backend", Password = "backend", SID = "localhost/backend" };

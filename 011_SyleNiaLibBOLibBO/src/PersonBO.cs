@@ -64,12 +64,11 @@ namespace SyleNia.Lib.BO.LibBO
 
         public void ConvertToPersonBO(System.Data.IDataReader objReader)
         {
-            // A null PNAME or ADDRESS column is DBNull, and the cast to string then throws.
-            Name = (string)objReader["PNAME"];
-            Address = (string)objReader["ADDRESS"];
-            // Convert.ToInt32 throws on a database null or a value above Int32 range, although Age
-            // itself is long.
-            Age = Convert.ToInt32(objReader["AGE"]);
+            // A null PNAME or ADDRESS column is DBNull, which gives a null string.
+            Name = objReader["PNAME"] as string;
+            Address = objReader["ADDRESS"] as string;
+            // As in ToCustomObject, a null AGE leaves the property as it was.
+            if (!(objReader["AGE"] is DBNull)) Age = Convert.ToInt64(objReader["AGE"]);
         }
 
 
